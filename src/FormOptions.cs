@@ -360,7 +360,7 @@ allow_reset=true";
 
             // The whole file is replaced, so keys not listed here are dropped.
             File.WriteAllText(configPath, contenu);
-            settings = LoadConfig(configPath);
+            settings = LireConfig(configPath);
             ApplySettingsToUI();
             MessageBox.Show("Paramètres réinitialisés avec succès.");
         }

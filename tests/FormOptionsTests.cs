@@ -144,6 +144,13 @@ namespace MixMaster_Online.Tests
             Assert.Contains("width=1024", File.ReadAllLines(configPath));
             Assert.Equal(1, messages);
             AssertDefaultsShown();
+
+            // A file that can be written but not read ends in the read error, not in endless restoring.
+            using (new FileStream(configPath, FileMode.Open, FileAccess.Read, FileShare.Write))
+            {
+                var error = Assert.Throws<TargetInvocationException>(() => Raise(form.buttonRestaurerParametres, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+                Assert.IsType<IOException>(error.InnerException);
+            }
         }
 
         [Fact]
