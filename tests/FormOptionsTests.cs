@@ -145,7 +145,7 @@ namespace MixMaster_Online.Tests
             Assert.Equal(1, messages);
             AssertDefaultsShown();
 
-            // A file that can be written but not read ends in the read error, not in endless restoring.
+            // A file that can be written but not read makes Restaurer pass on the read error.
             using (new FileStream(configPath, FileMode.Open, FileAccess.Read, FileShare.Write))
             {
                 var error = Assert.Throws<TargetInvocationException>(() => Raise(form.buttonRestaurerParametres, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
