@@ -229,10 +229,8 @@ namespace MixMaster_Online
                     // empties both text boxes. The width and height must therefore be written
                     // after this line, or they are lost.
                     comboBoxResolution.SelectedItem = "Personnalisée";
-                    if (settings.TryGetValue("width", out string widthAux))
-                        textBoxLargeur.Text = widthAux;
-                    if (settings.TryGetValue("height", out string heightAux))
-                        textBoxHauteur.Text = heightAux;
+                    textBoxLargeur.Text = widthString;
+                    textBoxHauteur.Text = heightString;
                 }
             }
 
